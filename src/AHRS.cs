@@ -128,6 +128,7 @@ namespace AHRSInterface
         public event DataReceivedDelegate DataReceivedEvent;
 
         private SerialPort serialPort;
+        private volatile bool reading;
         private byte[][] state = new byte[STATE_COUNT][];
         private bool[] known = new bool[STATE_COUNT];
         private bool[] changed = new bool[STATE_COUNT];
@@ -225,14 +226,20 @@ namespace AHRSInterface
             this.serialPort = new SerialPort(port_name, baud_rate);
             this.serialPort.ReadTimeout = 100;
             this.serialPort.Open();
+            this.reading = true;
             Thread reader = new Thread(this.readPackets);
             reader.IsBackground = true;
             reader.Start();
         }
 
+        /// <summary>
+        /// Stops the reader thread, which then closes the port. Closing it here, under a Read
+        /// that the reader thread has waiting on it, would leave that Read on whatever file is
+        /// opened next under the same descriptor.
+        /// </summary>
         public void disconnect()
         {
-            this.serialPort.Close();
+            this.reading = false;
         }
 
         /// <summary>
@@ -319,7 +326,7 @@ namespace AHRSInterface
         {
             List<byte> received = new List<byte>();
             byte[] chunk = new byte[256];
-            while (this.serialPort.IsOpen)
+            while (this.reading)
             {
                 try
                 {
@@ -337,12 +344,12 @@ namespace AHRSInterface
                 catch (TimeoutException)
                 {
                 }
-                catch (Exception) when (!this.serialPort.IsOpen)
+                catch (Exception) when (!this.reading)
                 {
-                    return;
                 }
                 this.raiseTimeouts();
             }
+            this.serialPort.Close();
         }
 
         private void handlePacket(PName type, byte[] payload)
@@ -537,7 +544,7 @@ namespace AHRSInterface
             for (int i = 0; i < length; i++)
                 sum += buffer[i];
             type = (PName)buffer[2];
-            valid = (sum & 0xFFFF) == (readInt16(buffer.GetRange(length, 2).ToArray(), 0) & 0xFFFF);
+            valid = (sum & 0xFFFF) == (buffer[length] << 8 | buffer[length + 1]);
             byte[] payload = buffer.GetRange(4, length - 4).ToArray();
             buffer.RemoveRange(0, valid ? length + 2 : 1);
             return payload;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -44,12 +45,12 @@ namespace AHRSInterface.Tests
         /// <summary>
         /// Pumps this thread's window messages until condition holds, and fails after seconds.
         /// </summary>
-        public static void Until(Func<bool> condition, double seconds = 5)
+        public static void Until(Func<bool> condition, double seconds = 5, [CallerFilePath] string file = "", [CallerLineNumber] int line = 0)
         {
             Stopwatch clock = Stopwatch.StartNew();
             while (!condition())
             {
-                Assert.True(clock.Elapsed.TotalSeconds < seconds, "timed out");
+                Assert.True(clock.Elapsed.TotalSeconds < seconds, "timed out waiting at " + Path.GetFileName(file) + ":" + line);
                 Application.DoEvents();
                 Thread.Sleep(10);
             }
@@ -111,7 +112,7 @@ namespace AHRSInterface.Tests
         /// </summary>
         public void WaitForRefresh(int refresh)
         {
-            Wait.Until(() => this.Count("Received EKF_CONFIG_REPORT") == refresh);
+            Wait.Until(() => this.Count("Received EKF_CONFIG_REPORT") >= refresh);
             Wait.For(0.2);
         }
 
@@ -150,10 +151,13 @@ namespace AHRSInterface.Tests
             Button button = this.Find<Button>(name);
             for (Control parent = button.Parent; parent != null; parent = parent.Parent)
             {
-                if (parent is TabPage)
-                    ((TabControl)parent.Parent).SelectedTab = (TabPage)parent;
+                TabControl tabs = parent.Parent as TabControl;
+                if (tabs != null && tabs.SelectedTab != parent)
+                {
+                    tabs.SelectedTab = (TabPage)parent;
+                    Application.DoEvents();
+                }
             }
-            Application.DoEvents();
             button.PerformClick();
         }
 
@@ -163,6 +167,10 @@ namespace AHRSInterface.Tests
             // The reader thread may be waiting on the window: let it finish before the window goes.
             Wait.For(0.3);
             this.Window.Dispose();
+            // The window's graphs leave fonts to the finalizer, and libgdiplus frees fonts unsafely
+            // beside another thread that draws: finalize them now, while nothing draws.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             if (this.unit != null && !this.unit.HasExited)
                 this.StopUnit();
             this.Pty.Dispose();

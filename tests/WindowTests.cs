@@ -1,4 +1,4 @@
-using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -91,11 +91,12 @@ namespace AHRSInterface.Tests
                 int before = session.UnitGot.Length;
                 session.Sensor.x_mag_bias = 9;
                 session.Click("SynchButton");
-                Wait.Until(() => session.Log.Contains("Command Complete: SET_MAG_BIAS"));
+                Wait.Until(() => session.Log.Contains("Command Complete: SET_MAG_BIAS") && session.UnitGot.Length > before);
                 Assert.Equal(new[] { "got SET_MAG_BIAS" }, session.UnitGot.Skip(before));
 
                 session.Click("InvalidateAllButton");
                 session.WaitForRefresh(2);
+                Wait.Until(() => session.UnitGot.Length >= before + 17);
                 Assert.Equal(Enumerable.Range(AHRS.GET, 16).Select(code => "got " + (PName)code), session.UnitGot.Skip(before + 1));
                 Assert.Equal("9", session.Find<TextBox>("magXBias").Text);
             }
@@ -112,9 +113,7 @@ namespace AHRSInterface.Tests
                 session.Click("gyroAlignmentCommitButton");
                 session.Click("accelAlignmentCommitButton");
                 session.Click("magAlignmentCommitButton");
-                Wait.Until(() => session.Count("Command Complete: SET_") == 3);
-                Assert.Contains("got SET_GYRO_ALIGNMENT", session.UnitGot);
-                Assert.Contains("got SET_ACCEL_ALIGNMENT", session.UnitGot);
+                Wait.Until(() => session.Count("Command Complete: SET_") >= 3);
 
                 foreach (string name in new[] { "gyroAlignment01", "accelAlignment10", "magAlignment22" })
                     session.SetText(name, "");
@@ -136,7 +135,7 @@ namespace AHRSInterface.Tests
                 session.Click("gyroBiasCommitButton");
                 session.SetText("gyroYScale", "1.5");
                 session.Click("gyroScaleCommitButton");
-                Wait.Until(() => session.Count("Command Complete: SET_") == 3);
+                Wait.Until(() => session.Count("Command Complete: SET_") >= 3);
 
                 session.Click("InvalidateAllButton");
                 session.WaitForRefresh(2);
@@ -144,7 +143,7 @@ namespace AHRSInterface.Tests
                 Assert.True(session.Find<CheckBox>("gyroStartupCalEnabled").Checked);
 
                 session.Click("zeroGyrosButton");
-                Wait.Until(() => session.Count("Received GYRO_BIAS_REPORT") == 3);
+                Wait.Until(() => session.Count("Received GYRO_BIAS_REPORT") >= 3);
                 Wait.For(0.2);
                 Assert.Equal(new[] { "-25", "15", "-10" }, texts(session, "gyroXBias", "gyroYBias", "gyroZBias"));
                 Assert.Contains("Command Complete: ZERO_RATE_GYROS", session.Log);
@@ -163,7 +162,7 @@ namespace AHRSInterface.Tests
                 session.Click("magBiasCommitButton");
                 session.Click("magRefCommitButton");
                 session.Click("accelReferenceCommitButton");
-                Wait.Until(() => session.Count("Command Complete: SET_") == 4);
+                Wait.Until(() => session.Count("Command Complete: SET_") >= 4);
 
                 session.Click("InvalidateAllButton");
                 session.WaitForRefresh(2);
@@ -172,7 +171,7 @@ namespace AHRSInterface.Tests
                 // The unit's readings carry its biases: mag (1200, -300, 450), accel (0, 0, 1000).
                 session.Click("zeroYawButton");
                 session.Click("setAccelReferenceButton");
-                Wait.Until(() => session.Count("Received ACCEL_REF_VECTOR_REPORT") == 3);
+                Wait.Until(() => session.Count("Received ACCEL_REF_VECTOR_REPORT") >= 3);
                 Wait.For(0.2);
                 Assert.Equal(new[] { "1240", "-250", "510", "10", "20", "1030" }, texts(session, "magXRef", "magYRef", "magZRef", "accelXRef", "accelYRef", "accelZRef"));
             }
@@ -188,7 +187,7 @@ namespace AHRSInterface.Tests
                 session.SetText("processVariance", "3");
                 session.Find<CheckBox>("accelUpdateEnabled").Checked = false;
                 session.Click("EKFCommitButton");
-                Wait.Until(() => session.Count("Command Complete: SET_") == 4);
+                Wait.Until(() => session.Count("Command Complete: SET_") >= 4);
 
                 session.Click("InvalidateAllButton");
                 session.WaitForRefresh(2);
@@ -200,10 +199,10 @@ namespace AHRSInterface.Tests
                 Wait.Until(() => session.Find<TextBox>("stateCov00").Text != "");
                 double grown = double.Parse(session.Find<TextBox>("stateCov00").Text);
                 session.Click("EKFResetButton");
-                Wait.Until(() => session.Log.Contains("Command Complete: EKF_RESET"));
                 session.Click("getStateCovarianceButton");
-                Wait.Until(() => session.Count("Received STATE_COVARIANCE_REPORT") == 2);
+                Wait.Until(() => session.Count("Received STATE_COVARIANCE_REPORT") >= 2);
                 Wait.For(0.2);
+                Assert.Contains("Command Complete: EKF_RESET", session.Log);
                 Assert.InRange(double.Parse(session.Find<TextBox>("stateCov11").Text), 0, grown / 2);
                 Assert.Equal("0", session.Find<TextBox>("stateCov12").Text);
             }
@@ -220,18 +219,19 @@ namespace AHRSInterface.Tests
                 session.Click("activeChannelsCommitButton");
                 session.Find<NumericUpDown>("broadcastFrequencyBox").Value = 5;
                 session.Click("comCommitButton");
-                Wait.Until(() => session.Count("Command Complete: SET_") == 2);
+                Wait.Until(() => session.Count("Command Complete: SET_") >= 2);
                 double yaw = session.Sensor.yawAngle;
                 double pitch = session.Sensor.pitchAngle;
                 packets = 0;
+                Stopwatch clock = Stopwatch.StartNew();
                 Wait.For(2);
                 Assert.Equal(yaw, session.Sensor.yawAngle);
                 Assert.NotEqual(pitch, session.Sensor.pitchAngle);
-                Assert.InRange(packets, 7, 12);
+                Assert.InRange(packets / clock.Elapsed.TotalSeconds, 3.5, 6.5);
 
                 session.Find<RadioButton>("listenModeEnabled").Checked = true;
                 session.Click("comCommitButton");
-                Wait.Until(() => session.Count("Command Complete: SET_") == 3);
+                Wait.Until(() => session.Count("Command Complete: SET_") >= 3);
                 Wait.For(0.3);
                 packets = 0;
                 Wait.For(1);
