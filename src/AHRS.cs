@@ -331,6 +331,10 @@ namespace AHRSInterface
                 try
                 {
                     int count = this.serialPort.Read(chunk, 0, chunk.Length);
+                    // Read waits for a byte, so nothing read is the line hung up (a USB adapter
+                    // pulled out): reading on would only spin.
+                    if (count == 0)
+                        break;
                     received.AddRange(new ArraySegment<byte>(chunk, 0, count));
                     PName type;
                     bool valid;

@@ -120,7 +120,7 @@ namespace AHRSInterface
             angularRatePane = angularRateGraph.GraphPane;
             angularRatePane.Title.Text = "Angular Rates";
             angularRatePane.XAxis.Title.Text = "Time (s)";
-            angularRatePane.YAxis.Title.Text = "Anglular Rate (deg/s)";
+            angularRatePane.YAxis.Title.Text = "Angular Rate (deg/s)";
 
             xAccelList = new RollingPointPairList(SENSOR_GRAPH_POINTS);
             yAccelList = new RollingPointPairList(SENSOR_GRAPH_POINTS);
@@ -331,7 +331,7 @@ namespace AHRSInterface
         private delegate void displayStateCovarianceCallback();
         private void displayStateCovariance()
         {
-            if (this.stateCov00.InvokeRequired)
+            if (this.InvokeRequired)
             {
                 displayStateCovarianceCallback d = new displayStateCovarianceCallback(displayStateCovariance);
                 // Invoke is synchronous, so the thread that raised the packet event waits until
@@ -358,7 +358,7 @@ namespace AHRSInterface
         private delegate void displayAccelAlignmentCallback();
         private void displayAccelAlignment()
         {
-            if (this.accelAlignment00.InvokeRequired)
+            if (this.InvokeRequired)
             {
                 displayAccelAlignmentCallback d = new displayAccelAlignmentCallback(displayAccelAlignment);
                 this.Invoke(d, new object[] { });
@@ -380,7 +380,7 @@ namespace AHRSInterface
         private delegate void displayAccelBiasCallback();
         private void displayAccelBias()
         {
-            if (this.accelXBias.InvokeRequired)
+            if (this.InvokeRequired)
             {
                 displayAccelBiasCallback d = new displayAccelBiasCallback(displayAccelBias);
                 this.Invoke(d, new object[] { });
@@ -418,7 +418,7 @@ namespace AHRSInterface
         private delegate void displayEKFConfigCallback();
         private void displayEKFConfig()
         {
-            if (this.accelUpdateEnabled.InvokeRequired)
+            if (this.InvokeRequired)
             {
                 displayEKFConfigCallback d = new displayEKFConfigCallback(displayEKFConfig);
                 this.Invoke(d, new object[] { });
@@ -432,7 +432,7 @@ namespace AHRSInterface
         private delegate void displayProcessCovarianceCallback();
         private void displayProcessCovariance()
         {
-            if (this.processVariance.InvokeRequired)
+            if (this.InvokeRequired)
             {
                 displayProcessCovarianceCallback d = new displayProcessCovarianceCallback(displayProcessCovariance);
                 this.Invoke(d, new object[] { });
@@ -445,7 +445,7 @@ namespace AHRSInterface
         private delegate void displayMagCovarianceCallback();
         private void displayMagCovariance()
         {
-            if (this.magVariance.InvokeRequired)
+            if (this.InvokeRequired)
             {
                 displayMagCovarianceCallback d = new displayMagCovarianceCallback(displayMagCovariance);
                 this.Invoke(d, new object[] { });
@@ -456,7 +456,7 @@ namespace AHRSInterface
         private delegate void displayAccelCovarianceCallback();
         private void displayAccelCovariance()
         {
-            if (this.accelVariance.InvokeRequired)
+            if (this.InvokeRequired)
             {
                 displayAccelCovarianceCallback d = new displayAccelCovarianceCallback(displayAccelCovariance);
                 this.Invoke(d, new object[] { });
@@ -469,7 +469,7 @@ namespace AHRSInterface
         private delegate void displayGyroBiasCallback();
         private void displayGyroBias()
         {
-            if (this.gyroXBias.InvokeRequired)
+            if (this.InvokeRequired)
             {
                 displayGyroBiasCallback d = new displayGyroBiasCallback(displayGyroBias);
                 this.Invoke(d, new object[] { });
@@ -484,7 +484,7 @@ namespace AHRSInterface
         private delegate void displayMagBiasCallback();
         private void displayMagBias()
         {
-            if (this.magXBias.InvokeRequired)
+            if (this.InvokeRequired)
             {
                 displayMagBiasCallback d = new displayMagBiasCallback(displayMagBias);
                 this.Invoke(d, new object[] { });
@@ -499,7 +499,7 @@ namespace AHRSInterface
         private delegate void displayMagRefVectorCallback();
         private void displayMagRefVector()
         {
-            if (this.magXRef.InvokeRequired)
+            if (this.InvokeRequired)
             {
                 displayMagRefVectorCallback d = new displayMagRefVectorCallback(displayMagRefVector);
                 this.Invoke(d, new object[] { });
@@ -514,7 +514,7 @@ namespace AHRSInterface
         private delegate void displayAccelRefVectorCallback();
         private void displayAccelRefVector()
         {
-            if (this.accelXRef.InvokeRequired)
+            if (this.InvokeRequired)
             {
                 displayAccelRefVectorCallback d = new displayAccelRefVectorCallback(displayAccelRefVector);
                 this.Invoke(d, new object[] { });
@@ -529,7 +529,7 @@ namespace AHRSInterface
         private delegate void displayStartCalCallback();
         private void displayStartCal()
         {
-            if (this.gyroStartupCalEnabled.InvokeRequired)
+            if (this.InvokeRequired)
             {
                 displayStartCalCallback d = new displayStartCalCallback(displayStartCal);
                 this.Invoke(d, new object[] { });
@@ -619,7 +619,7 @@ namespace AHRSInterface
         private delegate void displayGyroAlignmentCallback();
         private void displayGyroAlignment()
         {
-            if (this.gyroAlignment00.InvokeRequired)
+            if (this.InvokeRequired)
             {
                 displayGyroAlignmentCallback d = new displayGyroAlignmentCallback(displayGyroAlignment);
                 this.Invoke(d, new object[] { });
@@ -641,7 +641,7 @@ namespace AHRSInterface
         private delegate void displayMagCalCallback();
         private void displayMagCal()
         {
-            if (this.magAlignment00.InvokeRequired)
+            if (this.InvokeRequired)
             {
                 displayMagCalCallback d = new displayMagCalCallback(displayMagCal);
                 this.Invoke(d, new object[] { });
@@ -663,7 +663,7 @@ namespace AHRSInterface
         private delegate void displayGyroScaleCallback();
         private void displayGyroScale()
         {
-            if (this.gyroXScale.InvokeRequired)
+            if (this.InvokeRequired)
             {
                 displayGyroScaleCallback d = new displayGyroScaleCallback(displayGyroScale);
                 this.Invoke(d, new object[] { });

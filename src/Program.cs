@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace AHRSInterface
@@ -14,6 +15,10 @@ namespace AHRSInterface
         {
             AHRS sensor = new AHRS();
             sensor.connect(args[0], args.Length > 1 ? Convert.ToInt32(args[1]) : 115200);
+            // An exception that a handler leaves, such as a RAM Commit's on a box that holds no
+            // number, is shown and the window goes on. Without this Mono prints it and ends the
+            // program.
+            Application.ThreadException += delegate(object sender, ThreadExceptionEventArgs e) { new ThreadExceptionDialog(e.Exception).ShowDialog(); };
             Application.Run(Program.window(sensor));
             sensor.disconnect();
         }

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO.Ports;
 using System.Linq;
+using System.Threading;
 using Xunit;
 
 namespace AHRSInterface.Tests
@@ -210,6 +212,16 @@ namespace AHRSInterface.Tests
             this.sensor.Invalidate();
             this.sensor.synch();
             Assert.Equal(Enumerable.Range(AHRS.GET, 16).Select(code => (PName)code), this.packetsWritten());
+        }
+
+        [Fact]
+        public void ReadingStopsWhenTheLineHangsUp()
+        {
+            this.pty.HangUp();
+            Thread.Sleep(500);
+            TimeSpan before = Process.GetCurrentProcess().TotalProcessorTime;
+            Thread.Sleep(1000);
+            Assert.InRange((Process.GetCurrentProcess().TotalProcessorTime - before).TotalSeconds, 0, 0.5);
         }
     }
 }

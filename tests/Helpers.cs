@@ -32,10 +32,19 @@ namespace AHRSInterface.Tests
             Wait.Until(() => File.Exists(this.Near) && File.Exists(this.Far));
         }
 
+        /// <summary>
+        /// Ends socat, which hangs up both ends.
+        /// </summary>
+        public void HangUp()
+        {
+            if (!this.socat.HasExited)
+                this.socat.Kill();
+            this.socat.WaitForExit();
+        }
+
         public void Dispose()
         {
-            this.socat.Kill();
-            this.socat.WaitForExit();
+            this.HangUp();
             Directory.Delete(this.Folder, true);
         }
     }

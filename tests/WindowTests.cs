@@ -1,6 +1,10 @@
+using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using ZedGraph;
@@ -94,11 +98,15 @@ namespace AHRSInterface.Tests
                 Wait.Until(() => session.Log.Contains("Command Complete: SET_MAG_BIAS") && session.UnitGot.Length > before);
                 Assert.Equal(new[] { "got SET_MAG_BIAS" }, session.UnitGot.Skip(before));
 
+                // The Calibrate tab has not been shown, yet its boxes are filled on the window's thread.
+                List<int> threads = new List<int>();
+                session.Find<TextBox>("magXBias").TextChanged += delegate { threads.Add(Thread.CurrentThread.ManagedThreadId); };
                 session.Click("InvalidateAllButton");
                 session.WaitForRefresh(2);
                 Wait.Until(() => session.UnitGot.Length >= before + 17);
                 Assert.Equal(Enumerable.Range(AHRS.GET, 16).Select(code => "got " + (PName)code), session.UnitGot.Skip(before + 1));
                 Assert.Equal("9", session.Find<TextBox>("magXBias").Text);
+                Assert.Equal(new[] { Thread.CurrentThread.ManagedThreadId }, threads);
             }
         }
 
@@ -147,6 +155,77 @@ namespace AHRSInterface.Tests
                 Wait.For(0.2);
                 Assert.Equal(new[] { "-25", "15", "-10" }, texts(session, "gyroXBias", "gyroYBias", "gyroZBias"));
                 Assert.Contains("Command Complete: ZERO_RATE_GYROS", session.Log);
+            }
+        }
+
+        /// <summary>
+        /// Posts to the control with this handle the mouse messages of a real click, so that what
+        /// its Click handler throws takes the message loop's way.
+        /// </summary>
+        private static void postClick(IntPtr handle)
+        {
+            Type xplatUI = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI");
+            Type msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
+            MethodInfo post = xplatUI.GetMethod("PostMessage", BindingFlags.NonPublic | BindingFlags.Static, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null);
+            IntPtr at = (IntPtr)(5 << 16 | 5);
+            post.Invoke(null, new object[] { handle, Enum.ToObject(msg, 0x201), (IntPtr)1, at });
+            post.Invoke(null, new object[] { handle, Enum.ToObject(msg, 0x202), IntPtr.Zero, at });
+        }
+
+        [Fact]
+        public void AMistypedNumberIsShownAndTheProgramGoesOn()
+        {
+            using (PtyPair pty = new PtyPair())
+            {
+                string shown = null;
+                string log = null;
+                Exception failed = null;
+                Thread user = new Thread(() =>
+                {
+                    InfoDump window = null;
+                    try
+                    {
+                        Wait.Until(() => (window = Application.OpenForms.OfType<InfoDump>().FirstOrDefault()) != null);
+                        Button commit = null;
+                        TextBox y = null;
+                        IntPtr handle = IntPtr.Zero;
+                        window.Invoke((MethodInvoker)delegate
+                        {
+                            commit = (Button)window.Controls.Find("gyroBiasCommitButton", true)[0];
+                            y = (TextBox)window.Controls.Find("gyroYBias", true)[0];
+                            TabPage calibrate = (TabPage)commit.Parent.Parent;
+                            ((TabControl)calibrate.Parent).SelectedTab = calibrate;
+                            y.Text = "abc";
+                            handle = commit.Handle;
+                        });
+                        postClick(handle);
+                        ThreadExceptionDialog dialog = null;
+                        Wait.Until(() => (dialog = Application.OpenForms.OfType<ThreadExceptionDialog>().FirstOrDefault()) != null);
+                        dialog.Invoke((MethodInvoker)delegate
+                        {
+                            shown = string.Join("|", dialog.Controls.Cast<Control>().Select(control => control.Text));
+                            ((Button)dialog.Controls.Find("buttonIgnore", true)[0]).PerformClick();
+                        });
+                        window.Invoke((MethodInvoker)delegate
+                        {
+                            y.Text = "6";
+                            commit.PerformClick();
+                            log = window.Controls.Find("statusBox", true)[0].Text;
+                        });
+                    }
+                    catch (Exception e)
+                    {
+                        failed = e;
+                    }
+                    if (window != null && !window.IsDisposed)
+                        window.BeginInvoke((MethodInvoker)window.Close);
+                });
+                user.Start();
+                typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new[] { pty.Near } });
+                user.Join();
+                Assert.Null(failed);
+                Assert.Contains("Input string was not in a correct format.", shown);
+                Assert.Contains("Sent SET_GYRO_BIAS packet", log);
             }
         }
 
