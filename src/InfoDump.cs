@@ -670,15 +670,11 @@ namespace AHRSInterface
             }
             else
             {
-                // The three scales are read into locals before formatting. The text boxes show
-                // float.ToString with the current culture, so a later commit parses them back with
-                // the same separator.
-                float x = this.sensor.x_gyro_scale;
-                float y = this.sensor.y_gyro_scale;
-                float z = this.sensor.z_gyro_scale;
-                this.gyroXScale.Text = x.ToString();
-                this.gyroYScale.Text = y.ToString();
-                this.gyroZScale.Text = z.ToString();
+                // The text boxes show float.ToString with the current culture, so a later commit
+                // parses them back with the same separator.
+                this.gyroXScale.Text = this.sensor.x_gyro_scale.ToString();
+                this.gyroYScale.Text = this.sensor.y_gyro_scale.ToString();
+                this.gyroZScale.Text = this.sensor.z_gyro_scale.ToString();
             }
         }
 
